@@ -15,9 +15,8 @@ namespace BrileVia
             Cursor.Current = Cursors.Default;
             string msg = pErr + Environment.NewLine + Environment.NewLine
                          + "Caught in method: " + pMethod;
-            // The text is appended directly after the colon with no separator, so pErr starts on
-            // the same line as the heading; the blank line sits between pErr and the method name.
-            MessageBox.Show("The following unexpected error has occurred:" + msg,
+            MessageBox.Show("The following unexpected error has occurred:" + Environment.NewLine
+                            + Environment.NewLine + msg,
                             title, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
